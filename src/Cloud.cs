@@ -1,0 +1,5 @@
+public class Cloud : UnityEngine.MonoBehaviour {
+	public float speed;
+
+	public WindCtrl windCtrl;
+}
