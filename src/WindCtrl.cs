@@ -27,16 +27,16 @@ public class WindCtrl : UnityEngine.MonoBehaviour {
 		// For example, winpower -20 and maxWindSpeed 40 with a roll of 12 gives -28.
 		go.GetComponent<Cloud>().speed = winpower/UnityEngine.Mathf.Abs(winpower) * (maxWindSpeed - UnityEngine.Random.Range(10,15));
 			var s=UnityEngine.Random.Range(30.0f,40.0f);
-			cloud.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
-			cloud.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
+			go.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
+			go.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
 		go.GetComponent<Cloud>().windCtrl = this;
 		go=(UnityEngine.GameObject)UnityEngine.Object.Instantiate (cloud,
 		                                                           new UnityEngine.Vector3 (transform.position.x + i * 100, transform.position.y + UnityEngine.Random.Range (-12f, 12f), -98),
 		                                                           UnityEngine.Quaternion.Euler (0, 0, 0));
 		go.GetComponent<Cloud>().speed = winpower/UnityEngine.Mathf.Abs(winpower) * (maxWindSpeed - UnityEngine.Random.Range(10,15));
 			s=UnityEngine.Random.Range(30.0f,40.0f);
-			cloud.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
-			cloud.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
+			go.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
+			go.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
 		go.GetComponent<Cloud>().windCtrl = this;
 		}
 	}
@@ -56,8 +56,8 @@ public class WindCtrl : UnityEngine.MonoBehaviour {
 		                                                                              UnityEngine.Quaternion.Euler (0, 0, 0));
 		go.GetComponent<Cloud>().speed = winpower/UnityEngine.Mathf.Abs(winpower) * (maxWindSpeed - UnityEngine.Random.Range(10,15));
 			var s=UnityEngine.Random.Range(30.0f,40.0f);
-			cloud.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
-			cloud.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
+			go.GetComponent<tk2dSprite>().SetSprite("cloud"+UnityEngine.Random.Range(1,4));
+			go.GetComponent<tk2dSprite>().scale=new UnityEngine.Vector3(s,s,s);
 		go.GetComponent<Cloud>().windCtrl = this;
 	}
 

@@ -25,6 +25,7 @@ public class WindCtrlTests
 		var cloud = Object.FindObjectsOfType<Cloud> ().Last ();
 		Assert.Equal (new Vector3 (x, 0, -50), cloud.transform.position with { y = 0 });
 		Assert.InRange (cloud.speed * winpower / 20, 26, 30);
+		Assert.Null (wind.cloud.GetComponent<tk2dSprite> ().spriteName);
 	}
 
 	[Theory]
