@@ -2,7 +2,7 @@ using UnityEngine;
 
 public static class Program
 {
-	public static WindCtrl Zone (double winpower, double maxWindSpeed)
+	public static WindCtrl Zone (float winpower, float maxWindSpeed)
 	{
 		var prefab = new GameObject ();
 		prefab.AddComponent<Cloud> ();
@@ -18,7 +18,7 @@ public static class Program
 
 	public static void Main (string[] args)
 	{
-		var zone = Zone (double.Parse (args[0]), double.Parse (args[1])).gameObject;
+		var zone = Zone (float.Parse (args[0]), float.Parse (args[1])).gameObject;
 		foreach (var c in Object.FindObjectsOfType<Cloud> ())
 			System.Console.WriteLine ($"cloud {c.transform.position} speed {c.speed}");
 		var ball = new GameObject { layer = 8 };

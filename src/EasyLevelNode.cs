@@ -1,7 +1,7 @@
 public class EasyLevelNode : UnityEngine.MonoBehaviour {
-	public System.Collections.Generic.Dictionary<string, double> values = new ();
+	public System.Collections.Generic.Dictionary<string, float> values = new ();
 
-	public double getFloat (string name)
+	public float getFloat (string name)
 	{
 		return values [name];
 	}

@@ -9,7 +9,7 @@ public class Main : UnityEngine.MonoBehaviour {
 		return instance;
 	}
 
-	public void  PlaySound (string name, float volume, float pitch, float delay, float loop)
+	public void PlaySound (string name, float volume, float pitch, float delay, float loop)
 	{
 		UnityEngine.AudioSource source = gameObject.AddComponent<UnityEngine.AudioSource> ();
 		source.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load (name);

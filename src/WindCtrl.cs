@@ -15,8 +15,8 @@ public class WindCtrl : UnityEngine.MonoBehaviour {
 		EasyLevelNode obnode = gameObject.GetComponent<EasyLevelNode> ();
 		// Level data overrides the inspector defaults, so these reads must come before any cloud
 		// speed is computed.
-		winpower = (float)obnode.getFloat("winpower");
-		maxWindSpeed = (float)obnode.getFloat("maxWindSpeed");
+		winpower = obnode.getFloat("winpower");
+		maxWindSpeed = obnode.getFloat("maxWindSpeed");
 		// Lays down 28 columns 100 units apart from this zone's x, each with one cloud at z -119
 		// and one at z -98.
 		for (int i = 0; i < 28; i ++) {

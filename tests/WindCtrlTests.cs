@@ -18,7 +18,7 @@ public class WindCtrlTests
 	[Theory]
 	[InlineData (20, -1800)]
 	[InlineData (-20, 1000)]
-	public void CreatCloudEntersUpwind (double winpower, float x)
+	public void CreatCloudEntersUpwind (float winpower, float x)
 	{
 		var wind = Program.Zone (winpower, 40);
 		wind.CreatCloud (-50);
